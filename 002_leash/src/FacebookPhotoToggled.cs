@@ -1,0 +1,6 @@
+/// <summary>
+/// Signal only; carries no data.
+/// </summary>
+public class FacebookPhotoToggled : ZGameEvent
+{
+}

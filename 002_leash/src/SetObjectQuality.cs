@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class SetObjectQuality : MonoBehaviour
+{
+	public Game.eQuality m_RequiredQuality = Game.eQuality.normal;
+
+	void Awake()
+	{
+		// Deactivates in Awake, before Start runs, when the device quality is below the required
+		// level.
+		if (Game.Get.qualityLevel < m_RequiredQuality)
+		{
+			gameObject.SetActive(false);
+		}
+	}
+}

@@ -1,0 +1,10 @@
+// Stand-in for the Unity engine API (UnityEngine.UI): the game imports this namespace and uses none of its types.
+namespace UnityEngine.UI
+{
+	/// <summary>
+	/// Holds the namespace in this assembly so that importing it compiles; nothing uses it.
+	/// </summary>
+	internal static class NamespaceMarker
+	{
+	}
+}

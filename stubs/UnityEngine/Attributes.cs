@@ -17,11 +17,11 @@ namespace UnityEngine
 	[AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
 	public class HeaderAttribute : Attribute
 	{
-		public readonly string header;
+		private readonly string m_Header;
 
 		public HeaderAttribute(string header)
 		{
-			this.header = header;
+			m_Header = header;
 		}
 	}
 

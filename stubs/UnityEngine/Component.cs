@@ -1,6 +1,4 @@
 // Stand-in for the Unity engine API (UnityEngine.Component, UnityEngine.Behaviour): parts of a GameObject.
-using System;
-
 namespace UnityEngine
 {
 	/// <summary>
@@ -20,11 +18,7 @@ namespace UnityEngine
 
 		public T GetComponent<T>() { return m_GameObject.GetComponent<T>(); }
 
-		public Component GetComponent(Type type) { return m_GameObject.GetComponent(type); }
-
 		public T GetComponentInChildren<T>() { return m_GameObject.GetComponentInChildren<T>(); }
-
-		public T GetComponentInChildren<T>(bool includeInactive) { return m_GameObject.GetComponentInChildren<T>(includeInactive); }
 
 		public T[] GetComponentsInChildren<T>() { return m_GameObject.GetComponentsInChildren<T>(); }
 

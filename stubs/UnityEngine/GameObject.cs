@@ -23,12 +23,6 @@ namespace UnityEngine
 		{
 		}
 
-		public GameObject(string name, params Type[] components) : this(name, true)
-		{
-			foreach (Type t in components)
-				AddComponent(t);
-		}
-
 		internal GameObject(string name, bool active)
 		{
 			this.name = name;
@@ -105,7 +99,7 @@ namespace UnityEngine
 			return default(T);
 		}
 
-		public Component GetComponent(Type type)
+		internal Component GetComponent(Type type)
 		{
 			foreach (Component c in m_Components)
 			{
@@ -115,14 +109,12 @@ namespace UnityEngine
 			return null;
 		}
 
+		/// <summary>
+		/// The first such component on this object or an active child, depth first.
+		/// </summary>
 		public T GetComponentInChildren<T>()
 		{
-			return GetComponentInChildren<T>(false);
-		}
-
-		public T GetComponentInChildren<T>(bool includeInactive)
-		{
-			T[] found = GetComponentsInChildren<T>(includeInactive);
+			T[] found = GetComponentsInChildren<T>(false);
 			return found.Length > 0 ? found[0] : default(T);
 		}
 

@@ -52,11 +52,6 @@ namespace UnityEngine
 			return base.GetHashCode();
 		}
 
-		public override string ToString()
-		{
-			return name + " (" + GetType().FullName + ")";
-		}
-
 		/// <summary>
 		/// Destroys a GameObject (with its components and children) or one component at once: OnDisable, then
 		/// OnDestroy, then the object compares equal to null.
@@ -87,11 +82,6 @@ namespace UnityEngine
 		/// </summary>
 		public static void DontDestroyOnLoad(Object target)
 		{
-		}
-
-		public static Object Instantiate(Object original)
-		{
-			return Instantiate<Object>(original, null);
 		}
 
 		public static T Instantiate<T>(T original) where T : Object

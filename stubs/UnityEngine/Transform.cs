@@ -20,21 +20,7 @@ namespace UnityEngine
 		{
 		}
 
-		public Transform parent
-		{
-			get { return m_Parent; }
-			set { SetParent(value, true); }
-		}
-
-		public int childCount { get { return m_Children.Count; } }
-
-		public Transform GetChild(int index) { return m_Children[index]; }
-
-		public Vector3 localPosition
-		{
-			get { return m_LocalPosition; }
-			set { m_LocalPosition = value; }
-		}
+		public Transform parent { get { return m_Parent; } }
 
 		public Vector3 localScale
 		{
@@ -72,11 +58,6 @@ namespace UnityEngine
 				Vector3 s = m_Parent.lossyScale;
 				return new Vector3(s.x * m_LocalScale.x, s.y * m_LocalScale.y, s.z * m_LocalScale.z);
 			}
-		}
-
-		public void SetParent(Transform parent)
-		{
-			SetParent(parent, true);
 		}
 
 		/// <summary>

@@ -14,6 +14,7 @@ namespace UnityEngine
 		internal readonly List<Component> m_Components = new List<Component>();
 		private readonly Transform m_Transform;
 		private bool m_ActiveSelf;
+		private bool m_Destroying;
 
 		public GameObject() : this("New Game Object")
 		{
@@ -238,7 +239,11 @@ namespace UnityEngine
 
 		internal void DestroyObject()
 		{
+			if (m_Destroying)
+				return;
 			List<KeyValuePair<GameObject, bool>> states = ActiveStates();
+			foreach (KeyValuePair<GameObject, bool> pair in states)
+				pair.Key.m_Destroying = true;
 			foreach (KeyValuePair<GameObject, bool> pair in states)
 			{
 				if (!pair.Value)

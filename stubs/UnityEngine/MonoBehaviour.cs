@@ -54,6 +54,8 @@ namespace UnityEngine
 
 		internal override void Wake()
 		{
+			if (m_Destroyed)
+				return;
 			if (!m_Awoken)
 			{
 				m_Awoken = true;
@@ -65,6 +67,8 @@ namespace UnityEngine
 
 		internal override void Sleep()
 		{
+			if (m_Destroyed)
+				return;
 			if (m_Awoken && enabled)
 				EngineHost.Message(this, "OnDisable");
 			StopAllCoroutines();
@@ -72,6 +76,8 @@ namespace UnityEngine
 
 		internal override void Dispose()
 		{
+			if (m_Destroyed)
+				return;
 			StopAllCoroutines();
 			if (m_Awoken)
 				EngineHost.Message(this, "OnDestroy");

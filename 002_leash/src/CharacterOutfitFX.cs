@@ -1,4 +1,5 @@
 using UnityEngine;
+using leash.game.state;
 using System.Collections;
 using System.Collections.Generic;
 
@@ -18,7 +19,7 @@ public class CharacterOutfitFX : MonoBehaviour
 	void Awake()
 	{
 		// No FX is built on this screen, so the arrays stay null and start and stop do nothing.
-		if(Game.Get.gameState == Game.eStates.friends_stats_screen)
+		if(Game.Get.gameState == eStates.friends_stats_screen)
 			return;
 
 		if(m_AttachPoint != null && m_FXPrefab2D != null && m_FXPrefab3D != null)
@@ -63,7 +64,7 @@ public class CharacterOutfitFX : MonoBehaviour
 	private IEnumerator crStartFX()
 	{
 		// Null arrays mean Awake skipped building or a prefab was missing.
-		if(m_ParticleSystems2D != null && m_ParticleSystems3D != null && Game.Get.gameState != Game.eStates.friends_stats_screen)
+		if(m_ParticleSystems2D != null && m_ParticleSystems3D != null && Game.Get.gameState != eStates.friends_stats_screen)
 		{
 			int waitFrames = 0;
 			// Yields five frames before choosing a set.

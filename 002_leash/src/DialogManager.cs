@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using leash.game.state;
 
 public class DialogManager : Singleton<DialogManager>
 {
@@ -66,7 +67,7 @@ public class DialogManager : Singleton<DialogManager>
 	{
 		if (Game.Get != null)
 		{
-			if (Game.Get.TransitioningToState == Game.eStates.puzzle)
+			if (Game.Get.TransitioningToState == eStates.puzzle)
 			{
 				// Determine how many times we've seen the intro for this pet type
 				List<int> counts = zCurrentUser.instance.GetPetSeenCounts();
@@ -121,7 +122,7 @@ public class DialogManager : Singleton<DialogManager>
 		if (Game.Get != null)
 		{
 			// True only when leaving a puzzle for another state.
-			return (Game.Get.gameState == Game.eStates.puzzle) && (Game.Get.TransitioningToState != Game.eStates.puzzle);
+			return (Game.Get.gameState == eStates.puzzle) && (Game.Get.TransitioningToState != eStates.puzzle);
 		}
 
 		return false;

@@ -1,9 +1,10 @@
+using leash.game.state;
 public class GameStateEvent : ZGameEvent
 {
 	/// <summary>
 	/// Constructing the event resets the time scale, before any dispatch.
 	/// </summary>
-	public GameStateEvent( Game.eStates eState ) : base("GameStateEvent")
+	public GameStateEvent( eStates eState ) : base("GameStateEvent")
 	{
 		this.state = eState;
 		
@@ -14,7 +15,7 @@ public class GameStateEvent : ZGameEvent
             UnityEngine.Time.timeScale = 1.0f;
 		}
 	}
-	public Game.eStates state { get; private set; }
+	public eStates state { get; private set; }
 }
 
 public class GameRequestStateEvent : ZGameEvent
@@ -22,22 +23,22 @@ public class GameRequestStateEvent : ZGameEvent
 	/// <summary>
 	/// If no fallback is given, it is the map state.
 	/// </summary>
-	public GameRequestStateEvent( Game.eStates eState , Game.eStates fallbackState = Game.eStates.map) : base("GameRequestStateEvent")
+	public GameRequestStateEvent( eStates eState , eStates fallbackState = eStates.map) : base("GameRequestStateEvent")
 	{
 		this.requestState = eState;
 		this.fallback = fallbackState;
 	}
-	public Game.eStates requestState { get; private set; }
-	public Game.eStates fallback { get; private set; }
+	public eStates requestState { get; private set; }
+	public eStates fallback { get; private set; }
 }
 
 public class GameStateEndingEvent : ZGameEvent
 {
-	public GameStateEndingEvent( Game.eStates eEnding ) : base("GameStateEndingEvent")
+	public GameStateEndingEvent( eStates eEnding ) : base("GameStateEndingEvent")
 	{
 		this.ending = eEnding;		
 	}
-	public Game.eStates ending { get; private set; }	
+	public eStates ending { get; private set; }	
 }
 
 public class GameStateBeginTransition : ZGameEvent
@@ -45,11 +46,11 @@ public class GameStateBeginTransition : ZGameEvent
 	/// <summary>
 	/// Names both the state that is ending and the one that comes next.
 	/// </summary>
-	public GameStateBeginTransition(Game.eStates eEnding, Game.eStates eNext) : base("GameStateBeginTransition")
+	public GameStateBeginTransition(eStates eEnding, eStates eNext) : base("GameStateBeginTransition")
 	{
 		ending = eEnding;
 		next = eNext;
 	}
-	public Game.eStates ending { get; private set; }
-	public Game.eStates next { get; private set; }
+	public eStates ending { get; private set; }
+	public eStates next { get; private set; }
 }

@@ -1,8 +1,9 @@
 using UnityEngine;
+using leash.game;
 
 public class SetObjectQuality : MonoBehaviour
 {
-	public Game.eQuality m_RequiredQuality = Game.eQuality.normal;
+	public eQuality m_RequiredQuality = eQuality.normal;
 
 	void Awake()
 	{

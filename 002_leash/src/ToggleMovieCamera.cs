@@ -1,4 +1,5 @@
 using UnityEngine;
+using leash.game.state;
 
 public class ToggleMovieCamera : MonoBehaviour 
 {
@@ -11,7 +12,7 @@ public class ToggleMovieCamera : MonoBehaviour
 	/// </summary>
 	void Update()
 	{
-		m_inPuzzle = (Game.Get.gameState == Game.eStates.puzzle);
+		m_inPuzzle = (Game.Get.gameState == eStates.puzzle);
 		m_camera.gameObject.SetActive(m_inPuzzle);
 	}
 }

@@ -1,9 +1,9 @@
-using System;
+using UnityEngine;
 
 namespace leash.core.logging
 {
   /// <summary>
-  /// Writes log lines tagged with a group and the owner's name, e.g.
+  /// Writes log lines through the engine's Debug log, tagged with a group and the owner's name, e.g.
   /// "[Game] PuzzleStateLogger.OnPuzzleMoveComplete: text".
   /// </summary>
   public class LogEmitter
@@ -22,12 +22,12 @@ namespace leash.core.logging
     /// </summary>
     public void Info(string method, string fmt, params object[] args)
     {
-      Console.WriteLine(Format(method, fmt, args));
+      Debug.Log(Format(method, fmt, args));
     }
 
     public void Error(string method, string fmt, params object[] args)
     {
-      Console.Error.WriteLine(Format(method, fmt, args));
+      Debug.LogError(Format(method, fmt, args));
     }
 
     private string Format(string method, string fmt, object[] args)

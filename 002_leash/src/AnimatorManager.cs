@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Finds animators by the identifier they registered under.
+/// </summary>
+public class AnimatorManager
+{
+	private static AnimatorManager ms_Instance;
+
+	public static AnimatorManager get
+	{
+		get
+		{
+			if (ms_Instance == null)
+			{
+				ms_Instance = new AnimatorManager();
+			}
+			return ms_Instance;
+		}
+	}
+
+	private Dictionary<string, Animator> m_Animators = new Dictionary<string, Animator>();
+
+	/// <summary>
+	/// A later animator with the same identifier takes its place.
+	/// </summary>
+	public void RegisterAnimator(string identifier, Animator animator)
+	{
+		m_Animators[identifier] = animator;
+	}
+
+	/// <summary>
+	/// Only removes the identifier while it still names this animator.
+	/// </summary>
+	public void UnregisterAnimator(string identifier, Animator animator)
+	{
+		Animator registered;
+		if (m_Animators.TryGetValue(identifier, out registered) && ReferenceEquals(registered, animator))
+		{
+			m_Animators.Remove(identifier);
+		}
+	}
+
+	/// <summary>
+	/// Null when nothing is registered under the identifier.
+	/// </summary>
+	public Animator GetAnimator(string identifier)
+	{
+		Animator animator;
+		m_Animators.TryGetValue(identifier, out animator);
+		return animator;
+	}
+}

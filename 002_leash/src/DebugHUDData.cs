@@ -1,0 +1,6 @@
+/// <summary>
+/// What the debug HUDs are given each time they update.
+/// </summary>
+public class DebugHUDData
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Request to show the coin store; carries no data.
+/// </summary>
+public class ShowCoinStoreEvent : ZGameEvent
+{
+}

@@ -1,0 +1,9 @@
+namespace leash.game
+{
+  /// <summary>
+  /// Handle of a coroutine started by an ICoroutineManager.
+  /// </summary>
+  public interface ICoroutine
+  {
+  }
+}

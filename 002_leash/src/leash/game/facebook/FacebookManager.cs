@@ -1,0 +1,9 @@
+namespace leash.game.facebook
+{
+  /// <summary>
+  /// The Facebook subsystem that Game registers.
+  /// </summary>
+  public class FacebookManager : IFacebookManager
+  {
+  }
+}

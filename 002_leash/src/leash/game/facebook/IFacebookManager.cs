@@ -1,0 +1,11 @@
+using leash.core.subsystems;
+
+namespace leash.game.facebook
+{
+  /// <summary>
+  /// The game's Facebook subsystem.
+  /// </summary>
+  public interface IFacebookManager : ISubsystem
+  {
+  }
+}

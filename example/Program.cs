@@ -3,6 +3,9 @@ using System.IO;
 using calvetra.pets.model.proto;
 using ProtoBuf;
 using StringTableToBinary;
+using UnityEngine;
+using leash.game.progress;
+using leash.game.state;
 
 // The README's example: one command for each library part.
 public static class Program
@@ -15,7 +18,9 @@ public static class Program
 			return Save(args);
 		if (args.Length == 2 && args[0] == "load")
 			return Load(args[1]);
-		Console.WriteLine("usage: strings <table.xml> <out.bin> | save <file> <score:stars> ... | load <file>");
+		if (args.Length == 1 && args[0] == "game")
+			return RunGame();
+		Console.WriteLine("usage: strings <table.xml> <out.bin> | save <file> <score:stars> ... | load <file> | game");
 		return 2;
 	}
 
@@ -64,5 +69,31 @@ public static class Program
 		OrangeThroneSaveData throne = save.OrangeThrone;
 		Console.WriteLine(throne == null ? "OrangeThrone: absent" : "OrangeThrone: event " + throne.EventID + ", carrots " + throne.AccumulatedCarrots);
 		return 0;
+	}
+
+	// Plays the engine's part: boots the stand-in, creates the Game object as a scene would, runs
+	// frames and walks the game from the title to the map, into a puzzle and back.
+	static int RunGame()
+	{
+		EngineHost.Boot();
+		ZEventSystem.AddListener<GameStateEvent>(e => Console.WriteLine("state: " + e.state));
+		new GameObject("Game").AddComponent<Game>();
+		RunFrames(3);
+		ZEventSystem.Raise(new GameRequestStateEvent(eStates.map));
+		RunFrames(3);
+		Game.Get.SetSelected(new LevelRuntime());
+		Game.Get.Next();
+		RunFrames(3);
+		Game.Get.Next();
+		RunFrames(3);
+		Console.WriteLine("game state " + Game.Get.gameState + ", previous " + Game.Get.prevState);
+		Console.WriteLine("history: " + Game.Get.GetStateHistoryString());
+		return 0;
+	}
+
+	static void RunFrames(int count)
+	{
+		for (int i = 0; i < count; i++)
+			EngineHost.Frame(1f / 30f);
 	}
 }

@@ -14,6 +14,7 @@ namespace UnityEngine
 		internal readonly List<Component> m_Components = new List<Component>();
 		private readonly Transform m_Transform;
 		private bool m_ActiveSelf;
+		private bool m_Destroying;
 
 		public GameObject() : this("New Game Object")
 		{
@@ -21,12 +22,6 @@ namespace UnityEngine
 
 		public GameObject(string name) : this(name, true)
 		{
-		}
-
-		public GameObject(string name, params Type[] components) : this(name, true)
-		{
-			foreach (Type t in components)
-				AddComponent(t);
 		}
 
 		internal GameObject(string name, bool active)
@@ -105,7 +100,7 @@ namespace UnityEngine
 			return default(T);
 		}
 
-		public Component GetComponent(Type type)
+		internal Component GetComponent(Type type)
 		{
 			foreach (Component c in m_Components)
 			{
@@ -115,14 +110,12 @@ namespace UnityEngine
 			return null;
 		}
 
+		/// <summary>
+		/// The first such component on this object or an active child, depth first.
+		/// </summary>
 		public T GetComponentInChildren<T>()
 		{
-			return GetComponentInChildren<T>(false);
-		}
-
-		public T GetComponentInChildren<T>(bool includeInactive)
-		{
-			T[] found = GetComponentsInChildren<T>(includeInactive);
+			T[] found = GetComponentsInChildren<T>(false);
 			return found.Length > 0 ? found[0] : default(T);
 		}
 
@@ -246,7 +239,11 @@ namespace UnityEngine
 
 		internal void DestroyObject()
 		{
+			if (m_Destroying)
+				return;
 			List<KeyValuePair<GameObject, bool>> states = ActiveStates();
+			foreach (KeyValuePair<GameObject, bool> pair in states)
+				pair.Key.m_Destroying = true;
 			foreach (KeyValuePair<GameObject, bool> pair in states)
 			{
 				if (!pair.Value)

@@ -1,7 +1,6 @@
 // Namespaces that files import but that hold no type of their own yet. A namespace drops its line
 // here once a type lives in it.
 namespace leash.core.subsystems { }
-namespace leash.core.config { }
 namespace leash.core.config.model { }
 namespace leash.core.common { }
 namespace leash.core.behaviour { }
@@ -12,7 +11,6 @@ namespace leash.game.attachable { }
 namespace leash.game.displayobject { }
 namespace leash.game.sound { }
 namespace leash.game.progress { }
-namespace leash.game.resourcemanager { }
 namespace leash.zindagiplugin { }
 namespace ZHTTPRequest { }
 namespace Assets.Pets.Scripts { }

@@ -1,6 +1,5 @@
 // Namespaces that files import but that hold no type of their own yet. A namespace drops its line
 // here once a type lives in it.
-namespace leash.core.config { }
 namespace leash.core.config.model { }
 namespace leash.core.common { }
 namespace leash.core.behaviour { }

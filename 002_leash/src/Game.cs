@@ -69,6 +69,7 @@ public class Game : MonoBehaviour, IGameManager
 	void Awake()
 	{
 		Get = this;
+		gameObject.AddComponent<ZProcessor>();
 
 		GameObject hudCanvas = new GameObject("HUDCanvas");
 		hudCanvas.transform.SetParent(transform, false);

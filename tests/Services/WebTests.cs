@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.IO;
 using System.Net;
 using System.Net.Http;
@@ -24,7 +25,7 @@ namespace Tests.Services
 			try
 			{
 				EngineHost.Boot();
-				new GameObject("p").AddComponent<ZProcessor>();
+				new GameObject("g").AddComponent<Game>();
 				ZDeviceInfo info = new GameObject("d").AddComponent<ZDeviceInfo>();
 				info.Region = "eu-west-1";
 				info.Table = "Devices";
@@ -48,6 +49,7 @@ namespace Tests.Services
 				Assert.Contains("502", op.Error);
 				Assert.Null(op.Result);
 				Assert.Null(f.GetValue(null));
+				EngineHost.Frame(0.01f); // unregistered: Process would throw on the cleared operation
 			}
 			finally
 			{
@@ -90,6 +92,13 @@ namespace Tests.Services
 					Assert.Equal(status == 200 ? null : "500 Internal Server Error", r.Error);
 				}
 			}
+		}
+
+		[Fact]
+		public void MiniJsonEncodesNestedValues()
+		{
+			Hashtable t = new Hashtable { { "a", new ArrayList { 1, 2.5, -3L, true, null, "q\"\\\n\u0001" } } };
+			Assert.Equal("{\"a\":[1,2.5,-3,true,null,\"q\\\"\\\\\\n\\u0001\"]}", ZMiniJSON.Encode(t));
 		}
 
 		[Fact]

@@ -1,3 +1,4 @@
+using leash.core.facebook;
 using leash.core.subsystems;
 
 namespace leash.game.facebook
@@ -7,5 +8,9 @@ namespace leash.game.facebook
   /// </summary>
   public interface IFacebookManager : ISubsystem
   {
+    /// <summary>
+    /// Starts a Facebook login; location tells where in the game it was asked for.
+    /// </summary>
+    void Login(LoginLocation location);
   }
 }

@@ -4,8 +4,10 @@ using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
-/// The plugin reports each result of a Twitter call through one of these static events.
+/// The plugin reports each result of a Twitter call through one of these static events. The native
+/// side that raises them is not part of this stand-in.
 /// </summary>
+#pragma warning disable CS0067
 public static class TwitterSNSAgent
 {
 	public static event Action OnUserLoggedIn;
@@ -29,6 +31,7 @@ public static class TwitterSNSAgent
 
 	public static event Action<string> OnUserFollowed;
 	public static event Action<string, string> OnFailedToFollowUser;
+#pragma warning restore CS0067
 
 	/// <summary>
 	/// Keeps the first object passed across scene loads and sets the caller's flag; later calls

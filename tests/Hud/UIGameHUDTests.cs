@@ -156,12 +156,13 @@ namespace Tests.Hud
 		public void ScoreCountsUpRaisingShownValuesAndFeedsScoreObjective()
 		{
 			var h = Hud(false, false, OT.Score);
+			h.m_ScoreTweenTime = 2f;
 			var shown = new List<int>();
 			System.Action<PuzzleScoreEvent> onScore = e => shown.Add(e.score);
 			ZEventSystem.AddListener(onScore);
 			Raise(new PuzzleProgressEvent(1000, 1000));
 			for (int i = 0; i < 5; i++)
-				EngineHost.Frame(0.25f);
+				EngineHost.Frame(0.5f);
 			// A lower score is never shown.
 			Raise(new PuzzleProgressEvent(400, -600));
 			EngineHost.Frame(0.25f);

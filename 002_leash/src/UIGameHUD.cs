@@ -660,11 +660,9 @@ public class UIGameHUD : MonoBehaviour
 		{
 			for (int i = 0; i < m_PowerupInstances.Count; ++i)
 			{
-				// Matches the instance index against m_Powerups, so it finds the right button only
-				// while every equipped power-up is purchaseable.
 				if (m_PowerupInstances[i].inventory.getPowerup.m_GiftType == type)
 				{
-					return new DooberTarget(m_Powerups[i], true);
+					return new DooberTarget(m_PowerupInstances[i].transform.parent, true);
 				}
 			}
 		}

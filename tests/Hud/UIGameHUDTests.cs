@@ -44,8 +44,8 @@ namespace Tests.Hud
 			level.Metadata.StarScores = new[] { 100, 200 };
 			game.SetSelected(level);
 			game.powerupInventory = new PowerupInventoryEvent(
-				new Inv("bomb", new PowerupInventoryEvent.Powerup { m_Purchaseable = true, m_GiftType = Bomb }, 1, true),
 				new Inv("key", new PowerupInventoryEvent.Powerup(), 1, true),
+				new Inv("bomb", new PowerupInventoryEvent.Powerup { m_Purchaseable = true, m_GiftType = Bomb }, 1, true),
 				new Inv("saw", new PowerupInventoryEvent.Powerup { m_Purchaseable = true }, 1, false));
 			Add<global::Puzzle>("Puzzle").puzzleLevelData = new PuzzleLevelData { isTimed = timed, PuzzleLevel = new PuzzleLevel { m_StarScores = new[] { 100, 200 } } };
 			var root = new ObjectiveTreeDefinition.Root();
@@ -202,12 +202,13 @@ namespace Tests.Hud
 			var h = Hud();
 			Assert.Equal(new[] { "bomb" }, h.PowerupMap.Keys);
 			var bomb = h.PowerupMap["bomb"];
-			Assert.Same(h.m_Powerups[0], bomb.transform.parent);
+			// The key can't be bought, so its slot 0 stays empty; the bomb's doober still finds its button.
+			Assert.Same(h.m_Powerups[1], bomb.transform.parent);
 			Assert.Equal("bomb", bomb.GetComponent<UIPowerup>().inventory.getID);
-			Assert.Equal(0, Kids(h.m_Powerups[1]));
+			Assert.Equal(0, Kids(h.m_Powerups[0]));
 
 			Assert.Same(h.m_MovesAddTarget.transform, h.GetDooberTarget(Gift.ExtraMoves).target);
-			Assert.Same(h.m_Powerups[0], h.GetDooberTarget(Bomb).target);
+			Assert.Same(h.m_Powerups[1], h.GetDooberTarget(Bomb).target);
 			Assert.Null(h.GetDooberTarget((Gift)2));
 		}
 

@@ -50,8 +50,7 @@ namespace Tests.Hud
 			Add<global::Puzzle>("Puzzle").puzzleLevelData = new PuzzleLevelData { isTimed = timed, PuzzleLevel = new PuzzleLevel { m_StarScores = new[] { 100, 200 } } };
 			var root = new ObjectiveTreeDefinition.Root();
 			root.m_Objectives = goals.Select(t => new ObjectiveTreeDefinition.Node { m_Type = t, m_Count = 3 }).ToList();
-			if (goals.Length > 0)
-				Add<ObjectiveManager>("Objectives").Setup(root);
+			Add<ObjectiveManager>("Objectives").Setup(root);
 			TestSetup.get.m_ShowPuzzleResourceName = showName;
 
 			var go = new GameObject("HUD");

@@ -8,7 +8,6 @@ public static class DebugMenu
 {
 	class BoolOption
 	{
-		public bool m_Default;
 		public DebugMenuDelegate<bool> m_Callback;
 	}
 
@@ -16,15 +15,15 @@ public static class DebugMenu
 	static Dictionary<string, bool> ms_BoolValues = new Dictionary<string, bool>();
 
 	/// <summary>
-	/// Registers an option with the value the menu shows until it is set, and the callback that
-	/// hears each new value. An option registered before keeps its first registration unless
+	/// Registers an option and the callback that hears each new value; until it is set, GetBool
+	/// answers the default its caller passes. An option registered before keeps its first registration unless
 	/// bReplace.
 	/// </summary>
 	public static void AddBool(string name, bool bDefault, DebugMenuDelegate<bool> callback, bool bReplace)
 	{
 		if (bReplace || !ms_BoolOptions.ContainsKey(name))
 		{
-			ms_BoolOptions[name] = new BoolOption { m_Default = bDefault, m_Callback = callback };
+			ms_BoolOptions[name] = new BoolOption { m_Callback = callback };
 		}
 	}
 

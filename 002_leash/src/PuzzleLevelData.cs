@@ -5,16 +5,6 @@ public class PuzzleLevelData
 {
 	public bool isTimed;
 	public PuzzleLevel PuzzleLevel;
-
-	/// <summary>
-	/// Pieces added to the fills on top of the level's own.
-	/// </summary>
-	public int m_nExtraFillPieces;
-
-	public void AddExtraPieceToFills()
-	{
-		m_nExtraFillPieces++;
-	}
 }
 
 public class PuzzleLevel

@@ -1,8 +1,8 @@
 // Stand-in for the billing service's purchase result (CPurchaseResult, CStoreResult): what a purchase ended with.
 public enum CStoreResult
 {
-	FINISHED,
 	FAILED,
+	FINISHED,
 }
 
 public class CPurchaseResult

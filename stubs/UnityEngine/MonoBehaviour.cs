@@ -28,21 +28,6 @@ namespace UnityEngine
 			return c;
 		}
 
-		public void StopCoroutine(Coroutine routine)
-		{
-			if (routine != null && ReferenceEquals(routine.m_Owner, this))
-				routine.m_Done = true;
-		}
-
-		public void StopCoroutine(IEnumerator routine)
-		{
-			foreach (Coroutine c in EngineHost.s_Coroutines)
-			{
-				if (ReferenceEquals(c.m_Owner, this) && ReferenceEquals(c.m_Routine, routine))
-					c.m_Done = true;
-			}
-		}
-
 		public void StopAllCoroutines()
 		{
 			foreach (Coroutine c in EngineHost.s_Coroutines)

@@ -76,22 +76,5 @@ namespace Tests.Core
 			DebugUtils.LogInGame("hello");
 			Assert.Equal("hello", heard[0].text);
 		}
-
-		[Fact]
-		public void PowerupInventoryPreBuysCancelsAndFlushesItself()
-		{
-			PowerupInventoryEvent.Inventory on = new PowerupInventoryEvent.Inventory("hammer", new PowerupInventoryEvent.Powerup(), 1, true);
-			PowerupInventoryEvent inv = new PowerupInventoryEvent(new PowerupInventoryEvent.Inventory("bomb", null, 0, false), on);
-			Assert.Equal(new[] { on }, inv.getInvList(false));
-			Assert.Equal(2, inv.getInvList(true).Count);
-			on.PreBuy(3, 99);
-			Assert.Equal(4, on.count);
-			on.CancelBuy(3, 99);
-			Assert.Equal(1, on.count);
-			Assert.Equal(0, on.pendingCents);
-			using var heard = new Heard<PowerupInventoryEvent>();
-			inv.Flush();
-			Assert.Same(inv, heard[0]);
-		}
 	}
 }

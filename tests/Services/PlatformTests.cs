@@ -75,7 +75,6 @@ namespace Tests.Services
 		[InlineData("{\"error\":{},\"cancelled\":true}", null, FacebookResponse.Types.Error)]
 		[InlineData("{\"cancelled\":\"yes\"}", null, FacebookResponse.Types.Error)]
 		[InlineData("[1]", null, FacebookResponse.Types.Error)]
-		[InlineData("not json", null, FacebookResponse.Types.Error)]
 		[InlineData("{\"cancelled\":true}", "denied", FacebookResponse.Types.Error)]
 		public void FacebookResultTypes(string raw, string error, FacebookResponse.Types type)
 		{

@@ -90,50 +90,46 @@ namespace Tests.Store
 		class CoinPopup : UIBuyCoinProductPopup
 		{
 			public List<string> m_Awards = new List<string>();
+			public CParseWalletModifierSpend m_Modifier;
 
 			protected override void awardPurchase(CoinPurchaseProduct product, int nTotalPurchaseCents)
 			{
 				m_Awards.Add(product.m_ID + ":" + nTotalPurchaseCents);
 			}
+
+			protected override CParseWalletModifierSpend getPurchaseWalletModifier(CoinPurchaseProduct product)
+			{
+				return m_Modifier;
+			}
 		}
 
 		[Fact]
-		public void BuyCoinPopupAwardsOnlyAFinishedPurchaseThenCloses()
-		{
-			EngineHost.Boot();
-			var store = CoinPurchaseProducts.instance = new CoinPurchaseProducts();
-			var popup = new GameObject("popup").AddComponent<CoinPopup>();
-			popup.m_CoinProductID = "coins";
-			popup.m_CancelButton = Btn("cancel");
-			var commands = new List<string>();
-			var bank = new ZEventBank(ZEventBank.Listener<UIMessageEvent>(e => commands.Add(e.command)));
-			var confirm = Btn("confirmbuycoinproduct");
-			ZEventSystem.Raise(new UIMessageEvent(confirm));
-			store.EndPurchases(CStoreResult.FAILED, 0);
-			EngineHost.Frame(0.1f);
-			ZEventSystem.Raise(new UIMessageEvent(confirm));
-			EngineHost.Frame(0.1f);
-			Assert.Empty(popup.m_Awards);
-			store.EndPurchases(CStoreResult.FINISHED, 199);
-			EngineHost.Frame(0.1f);
-			bank.RemoveAll();
-			Assert.Equal(new[] { "coins:199" }, popup.m_Awards);
-			Assert.Equal(new[] { "confirmbuycoinproduct", "confirmbuycoinproduct", "cancel" }, commands);
-		}
-
-		[Fact]
-		public void PowerupModifierPreBuysOnFinishedPurchaseCancelsOnFailureAndFlushes()
+		public void BuyCoinPopupAwardsOnlyAFinishedPurchaseThenClosesAndItsModifierPreBuysOrCancels()
 		{
 			EngineHost.Boot();
 			new GameObject("game").AddComponent<Game>();
+			var store = CoinPurchaseProducts.instance = new CoinPurchaseProducts();
 			var inv = new List<PowerupInventoryEvent.Inventory> { new PowerupInventoryEvent.Inventory("a", null, 1, false), new PowerupInventoryEvent.Inventory("b", null, 0, false) };
-			var modifier = new CParseWalletAcquirePowerupsModifier(3, inv) { m_nTotalPurchaseCents = 99 };
+			var popup = new GameObject("popup").AddComponent<CoinPopup>();
+			popup.m_CoinProductID = "coins";
+			popup.m_CancelButton = Btn("cancel");
+			popup.m_Modifier = new CParseWalletAcquirePowerupsModifier(3, inv) { m_nTotalPurchaseCents = 99 };
+			var commands = new List<string>();
 			int flushes = 0;
-			var bank = new ZEventBank(ZEventBank.Listener<PowerupInventoryEvent>(e => flushes++));
-			modifier.OnPurchaseResult(null, new CPurchaseResult { m_oPurchaseResult = CStoreResult.FINISHED });
+			var bank = new ZEventBank(ZEventBank.Listener<UIMessageEvent>(e => commands.Add(e.command)), ZEventBank.Listener<PowerupInventoryEvent>(e => flushes++));
+			var confirm = Btn("confirmbuycoinproduct");
+			ZEventSystem.Raise(new UIMessageEvent(confirm));
+			EngineHost.Frame(0.1f);
+			Assert.Equal(0, flushes);
+			store.EndPurchases(CStoreResult.FINISHED, 199);
+			EngineHost.Frame(0.1f);
 			Assert.Equal((4, 3, 99, 1), (inv[0].count, inv[1].count, inv[1].pendingCents, flushes));
-			modifier.OnPurchaseResult(null, new CPurchaseResult { m_oPurchaseResult = CStoreResult.FAILED });
+			ZEventSystem.Raise(new UIMessageEvent(confirm));
+			store.EndPurchases(CStoreResult.FAILED, 0);
+			EngineHost.Frame(0.1f);
 			bank.RemoveAll();
+			Assert.Equal(new[] { "coins:199" }, popup.m_Awards);
+			Assert.Equal(new[] { "confirmbuycoinproduct", "cancel", "confirmbuycoinproduct" }, commands);
 			Assert.Equal((1, 0, 0, 2), (inv[0].count, inv[1].count, inv[1].pendingCents, flushes));
 		}
 	}

@@ -4,20 +4,11 @@ using UnityEngine;
 /// <summary>
 /// Finds animators by the identifier they registered under.
 /// </summary>
-public class AnimatorManager
+public class AnimatorManager : Singleton<AnimatorManager>
 {
-	private static AnimatorManager ms_Instance;
-
 	public static AnimatorManager get
 	{
-		get
-		{
-			if (ms_Instance == null)
-			{
-				ms_Instance = new AnimatorManager();
-			}
-			return ms_Instance;
-		}
+		get { return Instance; }
 	}
 
 	private Dictionary<string, Animator> m_Animators = new Dictionary<string, Animator>();

@@ -22,14 +22,9 @@ public class ObjectiveTree
 
 	public int GetNumObjectives()
 	{
-		var nCount = 0;
-		var pSet = m_pRootSet;
-		while (pSet.Count > 0)
-		{
-			nCount += pSet.Count;
-			pSet = GetChildSet(pSet);
-		}
-		return nCount;
+		var pAll = new List<Objective>();
+		PopulateObjectives(m_pRootSet, pAll, false);
+		return pAll.Count;
 	}
 
 	/// <summary>

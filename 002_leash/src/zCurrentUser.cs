@@ -4,20 +4,11 @@ using calvetra.pets.model.proto;
 /// <summary>
 /// The player using this device, with the state that is saved for them.
 /// </summary>
-public class zCurrentUser
+public class zCurrentUser : Singleton<zCurrentUser>
 {
-	private static zCurrentUser ms_Instance;
-
 	public static zCurrentUser instance
 	{
-		get
-		{
-			if (ms_Instance == null)
-			{
-				ms_Instance = new zCurrentUser();
-			}
-			return ms_Instance;
-		}
+		get { return Instance; }
 	}
 
 	public PlayerStateDTO playerState { get; private set; } = new PlayerStateDTO();

@@ -11,7 +11,6 @@ namespace UnityEngine
 	public sealed class Coroutine
 	{
 		internal readonly MonoBehaviour m_Owner;
-		internal readonly IEnumerator m_Routine;
 		private readonly Stack<IEnumerator> m_Stack = new Stack<IEnumerator>();
 		private object m_Wait;
 		private float m_WaitUntil;
@@ -21,7 +20,6 @@ namespace UnityEngine
 		internal Coroutine(MonoBehaviour owner, IEnumerator routine)
 		{
 			m_Owner = owner;
-			m_Routine = routine;
 			m_Stack.Push(routine);
 		}
 

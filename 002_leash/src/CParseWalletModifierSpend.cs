@@ -12,16 +12,20 @@ public abstract class CParseWalletModifierSpend
 	}
 
 	/// <summary>
-	/// Called by the store when a purchase ends: a FINISHED purchase applies the modification, any
+	/// Called by the store when a purchase starts: the modification is applied before the purchase is confirmed.
+	/// </summary>
+	public void Modify(ZParseUser oPUD)
+	{
+		ModifyInternal(oPUD);
+	}
+
+	/// <summary>
+	/// Called by the store when a purchase ends: a FINISHED purchase keeps the modification, any
 	/// other result reverts it.
 	/// </summary>
 	public void OnPurchaseResult(ZParseUser oPUD, CPurchaseResult oResult)
 	{
-		if (oResult.m_oPurchaseResult == CStoreResult.FINISHED)
-		{
-			ModifyInternal(oPUD);
-		}
-		else
+		if (oResult.m_oPurchaseResult != CStoreResult.FINISHED)
 		{
 			RevertInternal(oPUD);
 		}

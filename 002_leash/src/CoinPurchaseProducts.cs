@@ -24,11 +24,15 @@ public class CoinPurchaseProducts
 	}
 
 	/// <summary>
-	/// Waits, a frame at a time, for the next EndPurchases call, then writes its answer into
-	/// oResult and hands it to the wallet modifier, if any.
+	/// Applies the wallet modifier, if any, waits, a frame at a time, for the next EndPurchases call,
+	/// then writes its answer into oResult and hands it to the modifier.
 	/// </summary>
 	public IEnumerator tryPurchaseProductCR(string sID, CPurchaseResult oResult, CParseWalletModifierSpend oModifier)
 	{
+		if (oModifier != null)
+		{
+			oModifier.Modify(null);
+		}
 		int nEndCalls = m_nEndCalls;
 		while (m_nEndCalls == nEndCalls)
 		{

@@ -139,8 +139,8 @@ public class Game : MonoBehaviour, IGameManager
 
 	/// <summary>
 	/// A puzzle needs a selected level, else the request's fallback is entered. A request for the
-	/// state the game is in or is changing to is ignored; another request during a change redirects
-	/// it.
+	/// state the game is changing to, or, with no change under way, for the state it is in, is
+	/// ignored; during a change any other request, even for the state it is in, redirects the change.
 	/// </summary>
 	void OnGameRequestStateEvent(GameRequestStateEvent e)
 	{

@@ -32,10 +32,6 @@ public class PowerupInventoryEvent : ZGameEvent
 		public Powerup getPowerup { get; private set; }
 		public int count { get; private set; }
 		public bool equipped { get; set; }
-		/// <summary>
-		/// Cents of purchases added by PreBuy and not yet cancelled.
-		/// </summary>
-		public int pendingCents { get; private set; }
 
 		/// <summary>
 		/// Adds the bought power-ups before the purchase is confirmed.
@@ -43,7 +39,6 @@ public class PowerupInventoryEvent : ZGameEvent
 		public void PreBuy(int nQuantity, int nCents)
 		{
 			count += nQuantity;
-			pendingCents += nCents;
 		}
 
 		/// <summary>
@@ -52,7 +47,6 @@ public class PowerupInventoryEvent : ZGameEvent
 		public void CancelBuy(int nQuantity, int nCents)
 		{
 			count -= nQuantity;
-			pendingCents -= nCents;
 		}
 	}
 

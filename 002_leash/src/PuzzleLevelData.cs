@@ -1,5 +1,5 @@
 /// <summary>
-/// The level being played and the fills that new pieces are drawn from.
+/// The level being played, and whether it is timed.
 /// </summary>
 public class PuzzleLevelData
 {

@@ -87,50 +87,38 @@ namespace Tests.Store
 			Assert.Same(menu, sent.buttonZ);
 		}
 
-		class CoinPopup : UIBuyCoinProductPopup
-		{
-			public List<string> m_Awards = new List<string>();
-			public CParseWalletModifierSpend m_Modifier;
-
-			protected override void awardPurchase(CoinPurchaseProduct product, int nTotalPurchaseCents)
-			{
-				m_Awards.Add(product.m_ID + ":" + nTotalPurchaseCents);
-			}
-
-			protected override CParseWalletModifierSpend getPurchaseWalletModifier(CoinPurchaseProduct product)
-			{
-				return m_Modifier;
-			}
-		}
-
 		[Fact]
-		public void BuyCoinPopupAwardsOnlyAFinishedPurchaseThenClosesAndItsModifierPreBuysOrCancels()
+		public void PowerupPopupKeepsOnlyAFinishedPurchaseShowsEachPowerupThenCloses()
 		{
 			EngineHost.Boot();
-			new GameObject("game").AddComponent<Game>();
+			var game = new GameObject("game").AddComponent<Game>();
 			var store = CoinPurchaseProducts.instance = new CoinPurchaseProducts();
-			var inv = new List<PowerupInventoryEvent.Inventory> { new PowerupInventoryEvent.Inventory("a", null, 1, false), new PowerupInventoryEvent.Inventory("b", null, 0, false) };
-			var popup = new GameObject("popup").AddComponent<CoinPopup>();
+			var gift = new PowerupInventoryEvent.Powerup { m_GiftType = zFriendFlixUser.GiftTypes.ExtraMoves };
+			game.powerupInventory = new PowerupInventoryEvent(new PowerupInventoryEvent.Inventory("hammer", gift, 1, false), new PowerupInventoryEvent.Inventory("shuffle", gift, 0, false), new PowerupInventoryEvent.Inventory("bomb", gift, 5, false));
+			var inv = game.powerupInventory.getInvList(true);
+			var popup = new GameObject("popup").AddComponent<UIBuyPowerupCoinProductPopup>();
 			popup.m_CoinProductID = "coins";
 			popup.m_CancelButton = Btn("cancel");
-			popup.m_Modifier = new CParseWalletAcquirePowerupsModifier(3, inv) { m_nTotalPurchaseCents = 99 };
+			popup.m_Quantity = 2;
+			popup.m_PowerupIDs.AddRange(new[] { "hammer", "shuffle" });
 			var commands = new List<string>();
+			var shown = new List<int>();
 			int flushes = 0;
-			var bank = new ZEventBank(ZEventBank.Listener<UIMessageEvent>(e => commands.Add(e.command)), ZEventBank.Listener<PowerupInventoryEvent>(e => flushes++));
+			var bank = new ZEventBank(ZEventBank.Listener<UIMessageEvent>(e => commands.Add(e.command)), ZEventBank.Listener<PowerupInventoryEvent>(e => flushes++), ZEventBank.Listener<IncrementDisplayEvent>(e => shown.Add(e.m_AmountToAdd)));
 			var confirm = Btn("confirmbuycoinproduct");
 			ZEventSystem.Raise(new UIMessageEvent(confirm));
 			EngineHost.Frame(0.1f);
-			Assert.Equal(0, flushes);
-			store.EndPurchases(CStoreResult.FINISHED, 199);
-			EngineHost.Frame(0.1f);
-			Assert.Equal((4, 3, 99, 1), (inv[0].count, inv[1].count, inv[1].pendingCents, flushes));
-			ZEventSystem.Raise(new UIMessageEvent(confirm));
+			Assert.Equal((3, 2, 5, 1), (inv[0].count, inv[1].count, inv[2].count, flushes));
 			store.EndPurchases(CStoreResult.FAILED, 0);
 			EngineHost.Frame(0.1f);
+			Assert.Equal((1, 0, 5, 2), (inv[0].count, inv[1].count, inv[2].count, flushes));
+			ZEventSystem.Raise(new UIMessageEvent(confirm));
+			store.EndPurchases(CStoreResult.FINISHED, 199);
+			EngineHost.Frame(0.1f);
 			bank.RemoveAll();
-			Assert.Equal(new[] { "coins:199" }, popup.m_Awards);
-			Assert.Equal(new[] { "confirmbuycoinproduct", "cancel", "confirmbuycoinproduct" }, commands);
-			Assert.Equal((1, 0, 0, 2), (inv[0].count, inv[1].count, inv[1].pendingCents, flushes));
+			Assert.Equal((3, 2, 5, 3), (inv[0].count, inv[1].count, inv[2].count, flushes));
+			Assert.Equal(new[] { 2, 2 }, shown);
+			Assert.Equal(new[] { "confirmbuycoinproduct", "confirmbuycoinproduct", "cancel" }, commands);
 		}
 	}
 }

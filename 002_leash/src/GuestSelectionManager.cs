@@ -45,11 +45,13 @@ public class GuestSelection:MonoBehaviour {
 
 
 	void OnEnable() {
-	
+		if(m_guestSelectionObject != null){
+			ZEventSystem.AddListener<UIMessageEvent>(OnUIMessageEvent);
+		}
 	}
 
 	void OnDisable() {
-
+		ZEventSystem.RemoveListener<UIMessageEvent>(OnUIMessageEvent);
 	}
 
 	/// <summary>

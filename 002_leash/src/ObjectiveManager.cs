@@ -69,15 +69,18 @@ public class ObjectiveManager : MonoBehaviour
 
 	private void OnEnable()
 	{
-		// The last enabled instance wins. OnDisable clears the slot even if another instance
-		// replaced it.
+		// The last enabled instance wins. OnDisable clears the slot only while it still holds
+		// this instance.
 		@get = this;
 		m_pEventBank = new ZEventBank( ZEventBank.Listener<PuzzleProgressEvent>(OnPuzzleProgressEvent));
 	}
 
 	private void OnDisable()
 	{
-		@get = null;
+		if( @get == this )
+		{
+			@get = null;
+		}
 		if( m_pEventBank != null )
 		{
 			m_pEventBank.RemoveAll();

@@ -23,7 +23,7 @@ namespace StringTableToBinary
             }
 
             XmlSerializer deserializer = new XmlSerializer(typeof(ParsedXmlStringTable));
-            using (var fileStream = new FileStream(path, FileMode.Open))
+            using (var fileStream = new FileStream(path, FileMode.Open, FileAccess.Read))
             {
                 return deserializer.Deserialize(fileStream) as ParsedXmlStringTable;
             }

@@ -109,7 +109,11 @@ namespace Tests.Puzzle
 		[Fact]
 		public void RefCountsFollowTrackersAndPieceTypeSetup()
 		{
-			var m = Manager(N(T.MatchingTypeP3, 1));
+			// The earlier manager goes only after the next one is up; trackers still reach the new one.
+			var old = Manager(N(T.Clock, 1));
+			var m = new GameObject("Objectives").AddComponent<ObjectiveManager>();
+			m.Setup(Root(N(T.MatchingTypeP3, 1)));
+			Object.Destroy(old.gameObject);
 			var a = Tracker(T.Climber);
 			var b = Tracker(T.Climber);
 			Assert.Equal(2, m.GetObjectiveRefCount(T.Climber));

@@ -90,7 +90,7 @@ namespace Tests.Store
 		[Fact]
 		public void ChapterCloneGetsFreshLevelsAndReferences()
 		{
-			var level = new Config.LevelData { LevelReference = new WeakAssetReference("g", "lvl"), CharacterIntroducedInLevel = "cat", IsHardLevel = true, FTUESteps = { new PuzzleFTUESteps() } };
+			var level = new Config.LevelData { LevelReference = new WeakAssetReference("g", "lvl"), CharacterIntroducedInLevel = "cat", IsHardLevel = true, FTUESteps = { new PuzzleFTUESteps() }, SceneObjectAssetName = "props" };
 			var chapter = new Config.ChapterVariant { ChapterName = "c", Levels = { level }, ChallengeLevels = { level } };
 			var copy = chapter.Clone();
 			var l = copy.Levels[0];
@@ -102,6 +102,7 @@ namespace Tests.Store
 			Assert.Null(l.FtuePopupPrefab);
 			Assert.NotSame(level.FTUESteps[0], l.FTUESteps[0]);
 			Assert.True(l.IsHardLevel && l.IsCharacterIntroducedInLevel && l.HasFTUEData);
+			Assert.Equal("props", l.SceneObjectAssetName);
 		}
 
 		[Fact]

@@ -73,10 +73,11 @@ namespace HTTP
 
         public void Pop(string name)
         {
-            // Matches the exact key case, unlike GetAll.
-            if (headers.ContainsKey(name))
+            // Matches any key case, like GetAll.
+            string key = headers.Keys.FirstOrDefault(k => k.ToLower() == name.ToLower());
+            if (key != null)
             {
-                headers.Remove(name);
+                headers.Remove(key);
             }
         }
 

@@ -229,6 +229,7 @@ namespace leash.game.puzzle
                 // FTUESteps must not be null here, since CloneFTUESteps reads its Count.
                 clone.FTUESteps = CloneFTUESteps(FTUESteps);
                 clone.CharacterIntroducedInLevel = CharacterIntroducedInLevel;
+                clone.SceneObjectAssetName = SceneObjectAssetName;
                 return clone;
             }
             

@@ -11,10 +11,6 @@ public class ShowBusyDialogEvent : ZGameEvent
     public bool m_bShowTint;
 	public ShowBusyDialogEvent( bool bShow, bool ShowHardwareWaitDialog = true ,  bool bShowTint = true)
     {
-        if( bShow )
-        {
-            m_bShow = true;
-        }	    
         m_bShow = bShow;
 	    m_bShowHardwareWaitDialog = ShowHardwareWaitDialog;    
         m_bShowTint = bShowTint;

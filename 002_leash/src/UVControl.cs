@@ -33,7 +33,7 @@ public class UVControl : MonoBehaviour {
         Vector2[] vuvs = new Vector2[vs.Length];
 
         for(int i = 0; i < vuvs.Length; i++)
-            vuvs[i] = Vector2.Scale(m_vUVCenter + AIUtils.Rotate((Vector2)vs[i] - m_MeshCenter, 0.017453292f * m_Rotate) / m_UVScale, m_vUVScale);
+            vuvs[i] = Vector2.Scale(m_vUVCenter + AIUtils.Rotate((Vector2)vs[i] - m_MeshCenter, Mathf.Deg2Rad * m_Rotate) / m_UVScale, m_vUVScale);
 
         m_MeshFilter.mesh.uv = vuvs;
     }

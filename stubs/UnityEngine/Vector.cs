@@ -71,6 +71,9 @@ namespace UnityEngine
 
 	public static class Mathf
 	{
+		/// <summary>Degrees to radians: pi / 180.</summary>
+		public const float Deg2Rad = (float)Math.PI / 180f;
+
 		/// <summary>From a to b by t, t clamped to 0..1.</summary>
 		public static float Lerp(float a, float b, float t)
 		{

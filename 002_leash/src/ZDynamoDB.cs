@@ -210,10 +210,10 @@ public static class ZDynamoDB
 			aChars = (Scheme + awsSecretAccessKey).ToCharArray();
 			
 			// DateKey is a hash of the Date formatted string with aChars
-			byte[] aDaterKey = HMACSignText(date, Encoding.UTF8.GetBytes(aChars));
+			byte[] aDateKey = HMACSignText(date, Encoding.UTF8.GetBytes(aChars));
 			
 			// RegionKey is a hash of the Region with a DateKey
-			byte[] aRegionKey = HMACSignText(region, aDaterKey);
+			byte[] aRegionKey = HMACSignText(region, aDateKey);
 			
 			// ServiceKey is a hash of the Servicet with a RegionKey
 			byte[] aServiceKey = HMACSignText(service, aRegionKey);
@@ -246,8 +246,7 @@ public static class ZDynamoDB
 		}
 		// The shared HMAC is rekeyed on every call.
 		ms_oKeyedHasher.Key = key;
-		byte[] aHash = ms_oKeyedHasher.ComputeHash(data);
-		return aHash;
+		return ms_oKeyedHasher.ComputeHash(data);
 	}
 
 	// Compute a HMAC hash of the bytes of a string with byte key
@@ -260,7 +259,6 @@ public static class ZDynamoDB
 	// compute Sha256 Hash
 	private static byte[] ComputeHash(byte[] aBytes) 
 	{
-		byte[] oHash = ms_oHasher.ComputeHash(aBytes);
-		return oHash;
+		return ms_oHasher.ComputeHash(aBytes);
 	}
 }

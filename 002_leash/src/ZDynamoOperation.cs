@@ -30,8 +30,7 @@ public class ZDynamoOperation
 	/// </summary>
 	internal bool Process()
 	{
-		ZRequest r = m_oRequest;
-		if( r.IsDone )
+		if( m_oRequest.IsDone )
 		{
 			IsDone = true;
 			Error = m_oRequest.Error;

@@ -487,7 +487,7 @@ public class ObjectiveManager : MonoBehaviour
 
     public bool AreIndividualObjectivesClose(int count)
     {
-        return m_pObjectiveTree.IsInvidualObjectiveClose(count);
+        return m_pObjectiveTree.IsIndividualObjectiveClose(count);
     }
 
     public List<Objective> CalcAllLeafObjectives()

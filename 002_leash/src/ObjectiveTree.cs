@@ -64,7 +64,7 @@ public class ObjectiveTree
 	/// <summary>
 	/// True when no incomplete objective, locked ones included, lacks more than nCount.
 	/// </summary>
-	public bool IsInvidualObjectiveClose(int nCount)
+	public bool IsIndividualObjectiveClose(int nCount)
 	{
 		var pAll = new List<Objective>();
 		PopulateObjectives(m_pRootSet, pAll, false);

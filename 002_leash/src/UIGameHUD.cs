@@ -187,13 +187,13 @@ public class UIGameHUD : MonoBehaviour
 
         m_PowerupInstances = new List<UIPowerup>();
 
-        var powerupEquiped = gameManagerLoaded.powerupInventory.getInvList(false);
+        var powerupEquipped = gameManagerLoaded.powerupInventory.getInvList(false);
         // The slot index i is shared between m_Powerups and the inventory list, so m_Powerups
         // needs a slot for every equipped entry. Non-purchaseable entries leave their slot empty,
         // which makes m_PowerupInstances indices drift from m_Powerups indices.
-        for (int i = 0; i < powerupEquiped.Count; ++i)
+        for (int i = 0; i < powerupEquipped.Count; ++i)
         {
-            var powerup = powerupEquiped[i];
+            var powerup = powerupEquipped[i];
             if (powerup.getPowerup.m_Purchaseable)
                 {
                 var powerupInst = Prefabber.Build(m_PowerupPrefab, m_Powerups[i], true);

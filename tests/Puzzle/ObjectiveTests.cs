@@ -193,8 +193,8 @@ namespace Tests.Puzzle
 			tree.AddObjectiveCounts(ref total, ref remaining);
 			Assert.Equal(6, total);
 			Assert.Equal(4, remaining);
-			Assert.False(tree.IsInvidualObjectiveClose(1));
-			Assert.True(tree.IsInvidualObjectiveClose(2));
+			Assert.False(tree.IsIndividualObjectiveClose(1));
+			Assert.True(tree.IsIndividualObjectiveClose(2));
 			var leaves = new List<Objective>();
 			tree.PopulateLeafObjectives(ref leaves);
 			Assert.Equal(active, leaves);

@@ -1,5 +1,20 @@
 using UnityEngine;
 
+/// <summary>
+/// An animation event by name, raised from the object whose animation sent it.
+/// </summary>
+public class AnimatorEvent : ZGameEvent
+{
+    public AnimatorEvent(string sEvent, GameObject go)
+    {
+        animatorEvent = sEvent;
+        gameObject = go;
+    }
+
+    public string animatorEvent { get; private set; }
+    public GameObject gameObject { get; private set; }
+}
+
 public class CounterDropEvent : ZGameEvent
 {
     public CounterDropEvent(GameObject item)

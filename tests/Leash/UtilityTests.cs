@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests.Leash
 {
-	public class BuildsAlreadyTests
+	public class UtilityTests
 	{
 		[Fact]
 		public void Crc32IsTheStandardOne()

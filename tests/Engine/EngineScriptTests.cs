@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Tests.Engine
 {
-	public class EngineJobsTests
+	public class EngineScriptTests
 	{
 		[Fact]
 		public void FxDisableAfterDelayDeactivatesItsObjectAfterDelay()
